@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+
+namespace Config
+{
+    public class Util
+    {
+        /// <summary>
+        /// Section headers and comments carry no '=', so they are skipped. Keys and values are
+        /// trimmed and lowercased, and a repeated key keeps its last value.
+        /// </summary>
+        public static Dictionary<string, string> LoadIniFile(string iniFilePath)
+        {
+            Dictionary<string, string> result = new Dictionary<string, string>();
+
+            using (StreamReader reader = new StreamReader(iniFilePath))
+            {
+                while (true)
+                {
+                    string line = reader.ReadLine();
+                    if (line == null)
+                    {
+                        break;
+                    }
+                    if (line.Length > 0)
+                    {
+                        // Only the text before the second '=' is kept, so a value that itself
+                        // contains '=' comes back cut short. For example, "url = a=b" yields "a".
+                        string[] pair = line.Split('=');
+                        if (pair.Length >= 2)
+                        {
+                            string key = pair[0].Trim().ToLower();
+                            // Values are lowercased as well, so string settings such as title or
+                            // font_name lose their original case on load and on the next save.
+                            string val = pair[1].Trim().ToLower();
+                            result[key] = val;
+                        }
+                    }
+                }
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        /// Returns null rather than an empty dictionary when the file is missing.
+        /// </summary>
+        public static Dictionary<string, ResourceEntry> ParseTsvFile(string filePath)
+        {
+            Dictionary<string, ResourceEntry> result = null;
+            if (File.Exists(filePath))
+            {
+                using (StreamReader rd = new StreamReader(filePath))
+                {
+                    result = Util.ParseTsvStream(rd);
+                }
+            }
+            return result;
+        }
+        /// <summary>
+        /// Each line has the form key, text and an optional tooltip, separated by tabs; lines with
+        /// fewer than two fields are ignored, and a duplicate key replaces the earlier one.
+        /// </summary>
+        public static Dictionary<string, ResourceEntry> ParseTsvStream(TextReader reader)
+        {
+            Dictionary<string, ResourceEntry> result = new Dictionary<string, ResourceEntry>();
+            while (true)
+            {
+                string p = reader.ReadLine();
+                if (p == null)
+                {
+                    break;
+                }
+                string[] q = p.Split('\t');
+                if (q.Length >= 2)
+                {
+                    ResourceEntry entry = new ResourceEntry();
+                    entry.Text = q[1];
+                    if (q.Length >= 3)
+                    {
+                        entry.Tooltip = q[2];
+                    }
+                    result[q[0]] = entry;
+                }
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Same format as ParseTsvStream, but keeps only key and text as plain strings.
+        /// </summary>
+        public static Dictionary<string, string> ParseTsvStream2(TextReader reader)
+        {
+            Dictionary<string, string> result = new Dictionary<string, string>();
+
+            while (true)
+            {
+                string p = reader.ReadLine();
+                if (p == null)
+                {
+                    break;
+                }
+                string[] q = p.Split('\t');
+
+                if (q.Length >= 2)
+                {
+                    string key = q[0];
+                    string val = q[1];
+                    result[key] = val;
+                }
+            }
+            return result;
+        }
+    }
+}
