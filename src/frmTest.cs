@@ -406,7 +406,7 @@ namespace Config
         private void GetAndExtractPatch(BackgroundWorker worker)
         {
 
-            var tmpPatchFile = string.Format( @"data\patch.zip" );
+            var tmpPatchFile = string.Format( @"{0}\data\patch.zip", Directory.GetCurrentDirectory() );
 
             //設定に記載されているURLからパッチをダウンロードする
             DownloadPatch(worker, tmpPatchFile); 
@@ -455,7 +455,7 @@ namespace Config
 
                 //現在のパッチバージョンを更新する
                 _settingData.patch = _latestVersion.Value;
-                lblCurrentVersion.Text = string.Format("{0}:{1}", _resource.CurrentVersion.Text, _settingData.patch);
+                lblCurrentVersion.Text = string.Format("{0}{1}", _resource.CurrentVersion.Text, _settingData.patch);
 
                 //ini更新
                 SaveIniFile();

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
@@ -8,14 +9,46 @@ using Xunit;
 namespace Config.Tests
 {
     /// <summary>
+    /// Starts the patch-server stand-in from stubs/ for the tests of the version check and update.
+    /// </summary>
+    public class PatchServer : IDisposable
+    {
+        public string Url { get; private set; }
+        private readonly Process _process;
+
+        public PatchServer()
+        {
+            string script = Path.Combine(FormTests.Dir, "..", "..", "..", "..", "stubs", "patch-server", "serve.py");
+            _process = Process.Start(new ProcessStartInfo("python3", "-u \"" + script + "\" 0")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            });
+            Url = _process.StandardOutput.ReadLine();
+        }
+
+        public void Dispose()
+        {
+            _process.Kill();
+        }
+    }
+
+    /// <summary>
     /// The form reads mu.ini and lang/config.txt beside the runner and works in its folder, so
     /// these tests share one class and never run at the same time.
     /// </summary>
-    public class FormTests
+    public class FormTests : IClassFixture<PatchServer>
     {
-        private static string Dir => Path.GetDirectoryName(Application.ExecutablePath);
+        public static string Dir => Path.GetDirectoryName(Application.ExecutablePath);
         private static string IniPath => Path.Combine(Dir, "mu.ini");
         private const string Unreachable = "http://127.0.0.1:9/";
+        private readonly PatchServer _server;
+
+        public FormTests(PatchServer server)
+        {
+            _server = server;
+        }
+
         private static frmTest Open(string patchUrl, params string[] lines)
         {
             File.WriteAllText(IniPath, "[game]\npatch_url = " + patchUrl + "\n" + string.Join("\n", lines) + "\n");
@@ -116,6 +149,44 @@ namespace Config.Tests
             Assert.False(resolution.Enabled);
             Find<ComboBox>(form, "cbScreenMode").SelectedValue = "0";
             Assert.True(resolution.Enabled);
+            form.Close();
+        }
+
+        [Fact]
+        public void VersionCheckShowsLatestAndUpdateButton()
+        {
+            var form = Open(_server.Url, "patch = 1");
+            Assert.Equal("Latest version: 2", Find<Label>(form, "lblLatestVersion").Text);
+            Assert.True(Find<Button>(form, "btnUpdate").Visible);
+            form.Close();
+        }
+
+        [Fact]
+        public void UnreachablePatchServerLeavesQuestionMarks()
+        {
+            var form = Open(Unreachable);
+            Assert.Equal("Latest version: ????", Find<Label>(form, "lblLatestVersion").Text);
+            Assert.False(Find<Button>(form, "btnUpdate").Visible);
+            form.Close();
+        }
+
+        [Fact]
+        public void UpdateUnpacksPatchAndWritesVersion()
+        {
+            string patchDir = Path.Combine(Dir, "patch", "2");
+            if (Directory.Exists(patchDir))
+            {
+                Directory.Delete(patchDir, true);
+            }
+            var form = Open(_server.Url, "patch = 1");
+            var update = Find<Button>(form, "btnUpdate");
+            update.PerformClick();
+            PumpUntil(() => !update.Enabled);
+
+            Assert.True(File.Exists(Path.Combine(patchDir, "readme.txt")));
+            Assert.Equal(2, new SettingLoader().Load(IniPath).patch);
+            Assert.Equal("Updated", update.Text);
+            Assert.Equal("Current version: 2", Find<Label>(form, "lblCurrentVersion").Text);
             form.Close();
         }
 
