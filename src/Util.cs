@@ -7,8 +7,8 @@ namespace Config
     public class Util
     {
         /// <summary>
-        /// Section headers and comments carry no '=', so they are skipped. Keys and values are
-        /// trimmed and lowercased, and a repeated key keeps its last value.
+        /// Section headers and comments carry no '=', so they are skipped. Keys are trimmed and
+        /// lowercased, values trimmed and kept as written, and a repeated key keeps its last value.
         /// </summary>
         public static Dictionary<string, string> LoadIniFile(string iniFilePath)
         {
@@ -25,15 +25,12 @@ namespace Config
                     }
                     if (line.Length > 0)
                     {
-                        // Only the text before the second '=' is kept, so a value that itself
-                        // contains '=' comes back cut short. For example, "url = a=b" yields "a".
-                        string[] pair = line.Split('=');
+                        // Split at the first '=' only, so "url = a=b" yields "a=b".
+                        string[] pair = line.Split(new char[] { '=' }, 2);
                         if (pair.Length >= 2)
                         {
                             string key = pair[0].Trim().ToLower();
-                            // Values are lowercased as well, so string settings such as title or
-                            // font_name lose their original case on load and on the next save.
-                            string val = pair[1].Trim().ToLower();
+                            string val = pair[1].Trim();
                             result[key] = val;
                         }
                     }

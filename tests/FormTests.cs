@@ -95,7 +95,7 @@ namespace Config.Tests
         [Fact]
         public void SaveAndExitWritesChosenValues()
         {
-            var form = Open(Unreachable, "title = abc");
+            var form = Open(Unreachable, "title = Murasaki");
             Find<NumericUpDown>(form, "nudSeVolum").Value = 10;
             Find<ComboBox>(form, "cbScreenMode").SelectedValue = "2";
             Find<ComboBox>(form, "cbKeyPause").SelectedValue = "57";
@@ -108,7 +108,7 @@ namespace Config.Tests
             Assert.Equal(2, saved.full_screen);
             Assert.Equal(57, saved.kb_c);
             Assert.Equal(5, saved.joy_num);
-            Assert.Equal("abc", saved.title);
+            Assert.Equal("Murasaki", saved.title);
             Assert.Equal(Unreachable, saved.patch_url);
         }
 
