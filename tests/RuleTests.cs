@@ -1,5 +1,4 @@
 using System.IO;
-using Config;
 using Xunit;
 
 namespace Config.Tests
