@@ -60,15 +60,15 @@ namespace Config
             Initialize();
             Type zipFileClass = _asm.GetType("Ionic.Zip.ZipFile");
             MethodInfo readMethod = GetMethod(zipFileClass, "Read", new Type[] {typeof(string)}, BindingFlags.Static | BindingFlags.Public);
-            // The returned ZipFile object is never disposed here, so its file handle stays open
-            // until collection.
             object zipFile = readMethod.Invoke(null, new object[] {filePath});
-
-            Type zipInstanceClass = zipFile.GetType();
-            // Looked up on the runtime type of the returned object because the type is only known
-            // through reflection.
-            MethodInfo extractAllMethod = GetMethod(zipInstanceClass, "ExtractAll", new Type[] {typeof(string)}, BindingFlags.Instance | BindingFlags.Public);
-            extractAllMethod.Invoke(zipFile, new object[] { outDir });
+            using ((IDisposable)zipFile)
+            {
+                Type zipInstanceClass = zipFile.GetType();
+                // Looked up on the runtime type of the returned object because the type is only known
+                // through reflection.
+                MethodInfo extractAllMethod = GetMethod(zipInstanceClass, "ExtractAll", new Type[] {typeof(string)}, BindingFlags.Instance | BindingFlags.Public);
+                extractAllMethod.Invoke(zipFile, new object[] { outDir });
+            }
         }
         
         /// <summary>

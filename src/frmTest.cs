@@ -81,6 +81,7 @@ namespace Config
         {
             progressBar1.Value = 0;
             progressBar1.Visible = true;
+            btnUpdate.Enabled = false;
 
             // コールバック関数を指定して、スレッド化する
             WorkAsync(this.GetAndExtractPatch, this.Comp);
@@ -418,7 +419,7 @@ namespace Config
 
         private void DownloadPatch(BackgroundWorker worker, string zipFileLocalPath)
         {
-            SettingData data = GetValues();
+            SettingData data = _settingData;
 
             var patchUrl = data.patch_url;
             var zipFileUrl = string.Format("{0}/{1}.zip", patchUrl, _latestVersion);
@@ -465,6 +466,7 @@ namespace Config
             }
             else
             {
+                btnUpdate.Enabled = true;
                 MessageBox.Show(ex.Message);
             } 
         }

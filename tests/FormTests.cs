@@ -180,11 +180,11 @@ namespace Config.Tests
             var form = Open(_server.Url, "patch = 1");
             var update = Find<Button>(form, "btnUpdate");
             update.PerformClick();
-            PumpUntil(() => !update.Enabled);
+            PumpUntil(() => update.Text == "Updated");
 
             Assert.True(File.Exists(Path.Combine(patchDir, "readme.txt")));
             Assert.Equal(2, new SettingLoader().Load(IniPath).patch);
-            Assert.Equal("Updated", update.Text);
+            Assert.False(update.Enabled);
             Assert.Equal("Current version: 2", Find<Label>(form, "lblCurrentVersion").Text);
             form.Close();
         }
