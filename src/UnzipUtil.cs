@@ -75,11 +75,11 @@ namespace Config
         /// Picks the first public method whose name matches and whose parameter types match exactly
         /// in count and order; overloads with extra or optional parameters never match.
         /// </summary>
-        private static MethodInfo GetMethod(Type zipFileClass, string methodName, Type[] parameterTypes, BindingFlags bindingFlags)
+        private static MethodInfo GetMethod(Type type, string methodName, Type[] parameterTypes, BindingFlags bindingFlags)
         {
             MethodInfo result = null;
 
-            MethodInfo[] methods = zipFileClass.GetMethods(bindingFlags);
+            MethodInfo[] methods = type.GetMethods(bindingFlags);
             foreach (MethodInfo method in methods)
             {
                 if (method.Name == methodName)

@@ -64,21 +64,21 @@ namespace Config
             Dictionary<string, ResourceEntry> result = new Dictionary<string, ResourceEntry>();
             while (true)
             {
-                string p = reader.ReadLine();
-                if (p == null)
+                string line = reader.ReadLine();
+                if (line == null)
                 {
                     break;
                 }
-                string[] q = p.Split('\t');
-                if (q.Length >= 2)
+                string[] fields = line.Split('\t');
+                if (fields.Length >= 2)
                 {
                     ResourceEntry entry = new ResourceEntry();
-                    entry.Text = q[1];
-                    if (q.Length >= 3)
+                    entry.Text = fields[1];
+                    if (fields.Length >= 3)
                     {
-                        entry.Tooltip = q[2];
+                        entry.Tooltip = fields[2];
                     }
-                    result[q[0]] = entry;
+                    result[fields[0]] = entry;
                 }
             }
             return result;
@@ -93,17 +93,17 @@ namespace Config
 
             while (true)
             {
-                string p = reader.ReadLine();
-                if (p == null)
+                string line = reader.ReadLine();
+                if (line == null)
                 {
                     break;
                 }
-                string[] q = p.Split('\t');
+                string[] fields = line.Split('\t');
 
-                if (q.Length >= 2)
+                if (fields.Length >= 2)
                 {
-                    string key = q[0];
-                    string val = q[1];
+                    string key = fields[0];
+                    string val = fields[1];
                     result[key] = val;
                 }
             }
