@@ -17,9 +17,7 @@ namespace Config
         {
             _dict = Util.LoadIniFile(iniFilePath);
             
-            SettingData data = CreateData();
-            
-            return data;
+            return CreateData();
         }
 
         public SettingData GetDefaultValues()
@@ -27,8 +25,7 @@ namespace Config
             // Clearing the dictionary makes every getter fall back to its default, so this yields
             // factory values without reading any file.
             _dict = null;
-            SettingData data = CreateData();
-            return data;
+            return CreateData();
         }
         
         /// <summary>
@@ -128,7 +125,7 @@ namespace Config
             if (_dict != null && _dict.TryGetValue(key, out v))
             {
                 // Any value other than "1", including "true", reads as false.
-                result = (v == "1") ? true : false;
+                result = v == "1";
             }
             else
             {

@@ -51,8 +51,7 @@ namespace Config
             // GetMethod returns null when no overload matches, and Invoke then throws a
             // NullReferenceException instead of a ConfigException.
             MethodInfo isZipFileMethod = GetMethod(zipFileClass, "IsZipFile", new Type[] {typeof(string)}, BindingFlags.Static | BindingFlags.Public);
-            bool result = (bool)isZipFileMethod.Invoke(null, new object[] { filePath });
-            return result;
+            return (bool)isZipFileMethod.Invoke(null, new object[] { filePath });
         }
 
         public static void Unzip(string filePath, string outDir)

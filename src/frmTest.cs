@@ -44,8 +44,7 @@ namespace Config
 
             cbScreenMode.DataSource = ConvertDictionaryToKeyValueList(_screenMode);
 
-            var resolutionMapping = ConvertDictionaryToKeyValueList(_resolutionMapping);
-            cbResolution.DataSource = resolutionMapping;      
+            cbResolution.DataSource = ConvertDictionaryToKeyValueList(_resolutionMapping);
             cbKeyShot.DataSource = ConvertDictionaryToKeyValueList(_keyMapping);
             cbKeyCancel.DataSource = ConvertDictionaryToKeyValueList(_keyMapping);
             cbKeyPause.DataSource = ConvertDictionaryToKeyValueList(_keyMapping);
@@ -84,7 +83,7 @@ namespace Config
             btnUpdate.Enabled = false;
 
             // コールバック関数を指定して、スレッド化する
-            WorkAsync(this.GetAndExtractPatch, this.Comp);
+            WorkAsync(this.GetAndExtractPatch, this.GetAndExtractPatchCompleted);
 
         }
 
@@ -419,9 +418,7 @@ namespace Config
 
         private void DownloadPatch(BackgroundWorker worker, string zipFileLocalPath)
         {
-            SettingData data = _settingData;
-
-            var patchUrl = data.patch_url;
+            var patchUrl = _settingData.patch_url;
             var zipFileUrl = string.Format("{0}/{1}.zip", patchUrl, _latestVersion);
  
             using (var client = new WebClient())
@@ -448,7 +445,7 @@ namespace Config
             UnzipUtil.Unzip(zipFileLocalPath, destination_dir);
         }
 
-        private void Comp(Exception ex)
+        private void GetAndExtractPatchCompleted(Exception ex)
         {
             if (ex == null)
             {
